@@ -2,24 +2,6 @@ namespace EvnoMex
 {
     partial class FormAdjust_dfs2_file
     {
-        /// <summary>
-        /// Die Designervariable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Verwendete Ressourcen bereinigen.
-        /// </summary>
-        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Vom Windows Form-Designer generierter Code
 
         /// <summary>
