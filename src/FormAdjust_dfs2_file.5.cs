@@ -338,6 +338,8 @@ namespace EvnoMex
             //Reset shape files to original extent for later use
             if (has_new_extent)
             {
+                // OpenShapeFile opens the dialog's file, the last one loaded for any layer.
+                openFileDialog_ShpFileIn.FileName = System.IO.Path.Combine(_currentRegistration.FilePath[1], textBox_ShpNameIn1.Text);
                 OpenShapeFile(op);
                 if (op == 1)
                 {

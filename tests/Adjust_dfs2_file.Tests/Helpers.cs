@@ -11,6 +11,8 @@ using System.Windows.Forms;
 using NetTopologySuite.Features;
 using NetTopologySuite.Geometries;
 using NetTopologySuite.IO.Esri;
+using ProjNet.CoordinateSystems;
+using ProjNet.CoordinateSystems.Transformations;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -49,7 +51,7 @@ namespace EvnoMex.Tests
                     timer.Start();
                     try { action(); }
                     catch (Exception ex) { error = ex; }
-                    finally { timer.Dispose(); done.Set(); }
+                    finally { CloseDialogs(); timer.Dispose(); done.Set(); }
                 });
                 if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("The window code did not end.");
             }
@@ -61,8 +63,13 @@ namespace EvnoMex.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (f is FormAdjust_dfs2_file || !f.Visible) continue;
-                Closed.Add(f.Text + "\n" + string.Join("\n", Texts(f)));
-                if (f.AcceptButton is Button b) b.PerformClick(); else f.Close();
+                // A message box draws its text: it stands in a string field of its own form.
+                var drawn = f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(f));
+                Closed.Add(f.Text + "\n" + string.Join("\n", Texts(f).Concat(drawn)));
+                if (f.CancelButton is Button c) c.PerformClick();
+                else if (f.AcceptButton is Button b) b.PerformClick();
+                if (!f.IsDisposed && f.Visible) f.Close();
             }
         }
 
@@ -147,12 +154,47 @@ namespace EvnoMex.Tests
         }
 
         /// <summary>
+        /// The same point in longitude and latitude.
+        /// </summary>
+        public static Coordinate ToWgs84(Coordinate c)
+        {
+            var f = new CoordinateSystemFactory();
+            var t = new CoordinateTransformationFactory().CreateFromCoordinateSystems(f.CreateFromWkt(Utm32), f.CreateFromWkt(Wgs84));
+            double[] p = t.MathTransform.Transform(new[] { c.X, c.Y });
+            return new Coordinate(p[0], p[1]);
+        }
+
+        /// <summary>
+        /// A form in the window, with run 1 and run 2 loaded as the browse buttons load them
+        /// (point file, then grid), and run 3 when its two files are given.
+        /// </summary>
+        public static FormAdjust_dfs2_file Window(params string[] files)
+        {
+            var form = new FormAdjust_dfs2_file(new string[0]);
+            for (int run = 1; run <= files.Length / 2; run++)
+            {
+                Ui.Call(form, "button_ShpFileIn" + run + "_Click", files[2 * run - 2]);
+                Ui.Call(form, "button_Dfs2FileIn" + run + "_Click", files[2 * run - 1]);
+            }
+            return form;
+        }
+
+        /// <summary>
+        /// The weight at each cell (kx, ky) given, from the weights file beside run 1's grid.
+        /// </summary>
+        public static float[] Weights(string folder, params int[] cells)
+        {
+            float[,] w = Read(Path.Combine(folder, "run1_adjusted_Weights.dfs2"), 0);
+            return Enumerable.Range(0, cells.Length / 2).Select(i => w[cells[2 * i + 1], cells[2 * i]]).ToArray();
+        }
+
+        /// <summary>
         /// A point shape file: one station per row of (name, cell x, cell y, MAE, data type,
         /// layer), with the given .prj text (none when null).
         /// </summary>
         public static string Points(string folder, string name, string prj, params object[][] rows)
         {
-            var features = rows.Select(r => (IFeature)new Feature(new Point(Cell((int)r[1], (int)r[2])),
+            var features = rows.Select(r => (IFeature)new Feature(new Point(prj == Wgs84 ? ToWgs84(Cell((int)r[1], (int)r[2])) : Cell((int)r[1], (int)r[2])),
                 new AttributesTable { { "Name", r[0] }, { "MAE", Convert.ToDouble(r[3]) }, { "Data_type", r[4] }, { "Layer", Convert.ToDouble(r[5]) } }));
             string path = Path.Combine(folder, name);
             Shapefile.WriteAllFeatures(features, path, prj);
