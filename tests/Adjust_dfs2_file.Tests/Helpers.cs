@@ -55,7 +55,7 @@ namespace EvnoMex.Tests
                 });
                 if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("The window code did not end.");
             }
-            if (error != null) throw new Exception(error.Message, error);
+            if (error != null) throw new Exception(error.ToString(), error);
         }
 
         private static void CloseDialogs()
