@@ -43,7 +43,9 @@ namespace EvnoMex
             using (StreamReader r = new StreamReader(new FileStream(_fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 text = r.ReadToEnd();
             Form form = new Form { Text = _fileName, Width = 700, Height = 450 };
-            form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = text });
+            TextBox box = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = text };
+            form.Controls.Add(box);
+            form.Shown += (s, e) => box.Select(0, 0);
             form.Show();
         }
 
