@@ -21,11 +21,11 @@ namespace EvnoMex
         }
 
         /// <summary>
-        /// Puts the folder first (no duplicates, case ignored) and returns the list.
+        /// Puts the folder first (no duplicates, case ignored; the empty folder of a plain file name too) and returns the list.
         /// </summary>
         public string[] updatePathList(string folder)
         {
-            if (!string.IsNullOrEmpty(folder))
+            if (folder != null)
             {
                 _paths.RemoveAll(p => p.Equals(folder, StringComparison.OrdinalIgnoreCase));
                 _paths.Insert(0, folder);

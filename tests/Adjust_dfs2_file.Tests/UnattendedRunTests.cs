@@ -9,16 +9,22 @@ namespace EvnoMex.Tests
         public void FiveArgumentsWriteTheAdjustedGridItsWeightsAndTheLog()
         {
             string d = Data.NewFolder();
-            string p1 = Data.Points(d, "run1.shp", Data.Utm32, new object[] { "A", 1, 1, 2.0, "head", 1 }, new object[] { "B", 3, 2, 1.0, "head", 1 });
-            string p2 = Data.Points(d, "run2.shp", Data.Utm32, new object[] { "A", 1, 1, 1.0, "head", 1 }, new object[] { "B", 3, 2, 3.0, "head", 1 });
-            string g1 = Data.Grid(d, "run1.dfs2", 5, 4, 1f, 100f);
-            string g2 = Data.Grid(d, "run2.dfs2", 5, 4, 2f, 200f);
-            string pl = Data.Lines(d, "lines.shp", "none", 0, 0, 1, 0);
-            Ui.Run(() =>
+            Data.Points(d, "run1.shp", Data.Utm32, new object[] { "A", 1, 1, 2.0, "head", 1 }, new object[] { "B", 3, 2, 1.0, "head", 1 });
+            Data.Points(d, "run2.shp", Data.Utm32, new object[] { "A", 1, 1, 1.0, "head", 1 }, new object[] { "B", 3, 2, 3.0, "head", 1 });
+            Data.Grid(d, "run1.dfs2", 5, 4, 1f, 100f);
+            Data.Grid(d, "run2.dfs2", 5, 4, 2f, 200f);
+            Data.Lines(d, "lines.shp", "none", 0, 0, 1, 0);
+            string cd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(d);
+            try
             {
-                var form = new FormAdjust_dfs2_file(new[] { p1, g1, p2, g2, pl });
-                Assert.True(form.IsDisposed);
-            });
+                Ui.Run(() =>
+                {
+                    var form = new FormAdjust_dfs2_file(new[] { "run1.shp", "run1.dfs2", "run2.shp", "run2.dfs2", "lines.shp" });
+                    Assert.True(form.IsDisposed);
+                });
+            }
+            finally { Directory.SetCurrentDirectory(cd); }
             Assert.Empty(Ui.Closed);
             float[,] w = Data.Read(Path.Combine(d, "run1_adjusted_Weights.dfs2"), 0);
             float[,] v = Data.Read(Path.Combine(d, "run1_adjusted.dfs2"), 0);
