@@ -93,8 +93,8 @@ namespace EvnoMex
                     
                 // The file is accepted only when it differs, ignoring case, from both layer 1 and
                 // layer 2 as rebuilt from their path combo and name box.
-                bool ok = !(openFileDialog_ShpFileIn.FileName.Equals(Path.Combine(comboBox_ShpPathIn1.Items[comboBox_ShpPathIn1.SelectedIndex].ToString(), textBox_ShpNameIn1.Text), StringComparison.OrdinalIgnoreCase) ||
-                             openFileDialog_ShpFileIn.FileName.Equals(Path.Combine(comboBox_ShpPathIn2.Items[comboBox_ShpPathIn2.SelectedIndex].ToString(), textBox_ShpNameIn2.Text), StringComparison.OrdinalIgnoreCase));
+                bool ok = !(openFileDialog_ShpFileIn.FileName.Equals(Path.Combine((comboBox_ShpPathIn1.SelectedIndex == -1 ? "" : comboBox_ShpPathIn1.Items[comboBox_ShpPathIn1.SelectedIndex].ToString()), textBox_ShpNameIn1.Text), StringComparison.OrdinalIgnoreCase) ||
+                             openFileDialog_ShpFileIn.FileName.Equals(Path.Combine((comboBox_ShpPathIn2.SelectedIndex == -1 ? "" : comboBox_ShpPathIn2.Items[comboBox_ShpPathIn2.SelectedIndex].ToString()), textBox_ShpNameIn2.Text), StringComparison.OrdinalIgnoreCase));
                     if (ok)
                     {
                         textBox_ShpNameIn3.Text = Path.GetFileName(openFileDialog_ShpFileIn.FileName);
@@ -246,7 +246,7 @@ namespace EvnoMex
                 _currentRegistration.FilePath[4] = filePath;
                 UpdateInitialDir(filePath);
 
-                bool ok = !(openFileDialog_ShpFileIn.FileName.Equals(Path.Combine(comboBox_ShpPathIn1.Items[comboBox_ShpPathIn1.SelectedIndex].ToString(), textBox_ShpNameIn1.Text), StringComparison.OrdinalIgnoreCase));
+                bool ok = !(openFileDialog_ShpFileIn.FileName.Equals(Path.Combine((comboBox_ShpPathIn1.SelectedIndex == -1 ? "" : comboBox_ShpPathIn1.Items[comboBox_ShpPathIn1.SelectedIndex].ToString()), textBox_ShpNameIn1.Text), StringComparison.OrdinalIgnoreCase));
                 if (ok)
                 {
                     textBox_ShpNameInP.Text = Path.GetFileName(openFileDialog_ShpFileIn.FileName);
@@ -515,7 +515,7 @@ namespace EvnoMex
                 // still match the name box and the selected path entry, ignoring case. That is,
                 // the file shown is the one loaded earlier.
                 _dfs2FileIn1.OkHeader = _dfs2FileIn1.FileName != null && _dfs2FileIn1.FileName.Equals(textBox_Dfs2NameIn1.Text, StringComparison.OrdinalIgnoreCase) &&
-                                        _dfs2FileIn1.FilePath != null && _dfs2FileIn1.FilePath.Equals(comboBox_Dfs2PathIn1.Items[comboBox_Dfs2PathIn1.SelectedIndex].ToString(), StringComparison.OrdinalIgnoreCase);
+                                        _dfs2FileIn1.FilePath != null && _dfs2FileIn1.FilePath.Equals((comboBox_Dfs2PathIn1.SelectedIndex == -1 ? "" : comboBox_Dfs2PathIn1.Items[comboBox_Dfs2PathIn1.SelectedIndex].ToString()), StringComparison.OrdinalIgnoreCase);
                 if (!_dfs2FileIn1.OkHeader)
                     toolStripStatusLabel1.Text = "Input dfs2 file not read.";
                 else
@@ -600,7 +600,7 @@ namespace EvnoMex
             {
                 _logfile.WriteLine("Canceled. Input dfs2 file not read.");
                 _dfs2FileIn1.OkHeader = _dfs2FileIn1.FileName != null && _dfs2FileIn1.FileName.Equals(textBox_Dfs2NameIn1.Text, StringComparison.OrdinalIgnoreCase) &&
-                                        _dfs2FileIn1.FilePath != null && _dfs2FileIn1.FilePath.Equals(comboBox_Dfs2PathIn1.Items[comboBox_Dfs2PathIn1.SelectedIndex].ToString(), StringComparison.OrdinalIgnoreCase);
+                                        _dfs2FileIn1.FilePath != null && _dfs2FileIn1.FilePath.Equals((comboBox_Dfs2PathIn1.SelectedIndex == -1 ? "" : comboBox_Dfs2PathIn1.Items[comboBox_Dfs2PathIn1.SelectedIndex].ToString()), StringComparison.OrdinalIgnoreCase);
                 if (!_dfs2FileIn1.OkHeader)
                     toolStripStatusLabel1.Text = "Input dfs2 file not read.";
                 else
@@ -693,7 +693,7 @@ namespace EvnoMex
                 // After a cancel, the earlier header is still accepted only when its name and
                 // folder match what the form displays.
                 _dfs2FileIn2.OkHeader = _dfs2FileIn2.FileName != null && _dfs2FileIn2.FileName.Equals(textBox_Dfs2NameIn2.Text, StringComparison.OrdinalIgnoreCase) &&
-                                        _dfs2FileIn2.FilePath != null && _dfs2FileIn2.FilePath.Equals(comboBox_Dfs2PathIn2.Items[comboBox_Dfs2PathIn2.SelectedIndex].ToString(), StringComparison.OrdinalIgnoreCase);
+                                        _dfs2FileIn2.FilePath != null && _dfs2FileIn2.FilePath.Equals((comboBox_Dfs2PathIn2.SelectedIndex == -1 ? "" : comboBox_Dfs2PathIn2.Items[comboBox_Dfs2PathIn2.SelectedIndex].ToString()), StringComparison.OrdinalIgnoreCase);
                 if (!_dfs2FileIn2.OkHeader)
                     toolStripStatusLabel1.Text = "Input dfs2 file not read.";
                 else

@@ -99,7 +99,7 @@ namespace EvnoMex
                 // When no file was opened, the earlier header stays valid only if the stored name
                 // and path still match the name box and the selected path entry, ignoring case.
                 // Otherwise the slot counts as not loaded.
-                _dfs2FileIn2.OkHeader = _dfs2FileIn2.FileName != null && _dfs2FileIn2.FileName.Equals(textBox_Dfs2NameIn2.Text, StringComparison.OrdinalIgnoreCase) && _dfs2FileIn2.FilePath != null && _dfs2FileIn2.FilePath.Equals(comboBox_Dfs2PathIn2.Items[comboBox_Dfs2PathIn2.SelectedIndex].ToString(), StringComparison.OrdinalIgnoreCase);
+                _dfs2FileIn2.OkHeader = _dfs2FileIn2.FileName != null && _dfs2FileIn2.FileName.Equals(textBox_Dfs2NameIn2.Text, StringComparison.OrdinalIgnoreCase) && _dfs2FileIn2.FilePath != null && _dfs2FileIn2.FilePath.Equals((comboBox_Dfs2PathIn2.SelectedIndex == -1 ? "" : comboBox_Dfs2PathIn2.Items[comboBox_Dfs2PathIn2.SelectedIndex].ToString()), StringComparison.OrdinalIgnoreCase);
                 if (_dfs2FileIn2.OkHeader == false) toolStripStatusLabel1.Text = "Input dfs2 file not read.";
                 else toolStripStatusLabel1.Text = "";
             }
@@ -183,7 +183,7 @@ namespace EvnoMex
             else
             {
                 _logfile.WriteLine("Canceled. Input dfs2 file not read.");
-                _dfs2FileIn3.OkHeader = _dfs2FileIn3.FileName != null && _dfs2FileIn3.FileName.Equals(textBox_Dfs2NameIn3.Text, StringComparison.OrdinalIgnoreCase) && _dfs2FileIn3.FilePath != null && _dfs2FileIn3.FilePath.Equals(comboBox_Dfs2PathIn3.Items[comboBox_Dfs2PathIn3.SelectedIndex].ToString(), StringComparison.OrdinalIgnoreCase);
+                _dfs2FileIn3.OkHeader = _dfs2FileIn3.FileName != null && _dfs2FileIn3.FileName.Equals(textBox_Dfs2NameIn3.Text, StringComparison.OrdinalIgnoreCase) && _dfs2FileIn3.FilePath != null && _dfs2FileIn3.FilePath.Equals((comboBox_Dfs2PathIn3.SelectedIndex == -1 ? "" : comboBox_Dfs2PathIn3.Items[comboBox_Dfs2PathIn3.SelectedIndex].ToString()), StringComparison.OrdinalIgnoreCase);
                 if (_dfs2FileIn3.OkHeader == false) toolStripStatusLabel1.Text = "Input dfs2 file not read.";
                 else toolStripStatusLabel1.Text = "";
             }
@@ -262,7 +262,7 @@ namespace EvnoMex
             else
             {
                 _logfile.WriteLine("Canceled. Input dfs2 file not read.");
-                _dfs2FileIn3.OkHeader = _dfs2FileIn3.FileName != null && _dfs2FileIn3.FileName.Equals(textBox_Dfs2NameIn3.Text, StringComparison.OrdinalIgnoreCase) && _dfs2FileIn3.FilePath != null && _dfs2FileIn3.FilePath.Equals(comboBox_Dfs2PathIn3.Items[comboBox_Dfs2PathIn3.SelectedIndex].ToString(), StringComparison.OrdinalIgnoreCase);
+                _dfs2FileIn3.OkHeader = _dfs2FileIn3.FileName != null && _dfs2FileIn3.FileName.Equals(textBox_Dfs2NameIn3.Text, StringComparison.OrdinalIgnoreCase) && _dfs2FileIn3.FilePath != null && _dfs2FileIn3.FilePath.Equals((comboBox_Dfs2PathIn3.SelectedIndex == -1 ? "" : comboBox_Dfs2PathIn3.Items[comboBox_Dfs2PathIn3.SelectedIndex].ToString()), StringComparison.OrdinalIgnoreCase);
                 if (_dfs2FileIn3.OkHeader == false) toolStripStatusLabel1.Text = "Input dfs2 file not read.";
                 else toolStripStatusLabel1.Text = "";
             }
@@ -335,8 +335,8 @@ namespace EvnoMex
                     }
                     // The extension is the last dot-separated piece, and "_adjusted" goes in front
                     // of it. For example, "run.v2.dfs2" splits into {"run", "v2", "dfs2"} and
-                    // becomes "run.v2_adjusted.dfs2".
-                    _dfs2FileOut.FileName = _dfs2FileOut.FileName + "_adjusted." + txt[i];
+                    // becomes "run.v2_adjusted.dfs2". A name with no dot just gets "_adjusted".
+                    _dfs2FileOut.FileName = _dfs2FileOut.FileName + "_adjusted" + (i < txt.Length ? "." + txt[i] : "");
                 }
             }
         }

@@ -95,7 +95,7 @@ namespace EvnoMex
             if (GetPointIndexes(1) < 1)
             {
                 _logfile.WriteLine("No points to process =>  Processing aborted!");
-                if (!_quietMode) _logfile.Display();
+                _logfile.Close(!_quietMode);
                 tabControl1.Enabled = true;
                 return;
             }

@@ -226,11 +226,10 @@ namespace EvnoMex
 			_okChanging = false;
 			_okESCpressed = false;
 
-			// Any command-line argument switches to unattended mode. The fixed order is args[0]
-			// run-1 points, args[1] run-1 grid, args[2] run-2 points, args[3] run-2 grid, args[4]
-			// line layer. Fewer than five arguments throws an IndexOutOfRangeException from inside
-			// the constructor.
-			_quietMode = (args.Length != 0);
+			// Five command-line arguments switch to unattended mode; fewer open the window. The
+			// fixed order is args[0] run-1 points, args[1] run-1 grid, args[2] run-2 points,
+			// args[3] run-2 grid, args[4] line layer.
+			_quietMode = (args.Length >= 5);
 			if (_quietMode)
 			{
 				this.button_ShpFileIn1_Click(args[0]);
@@ -403,10 +402,10 @@ namespace EvnoMex
 				string sPath = System.IO.Path.GetDirectoryName(filename);
 				_currentRegistration.FilePath[1] = sPath;
 				UpdateInitialDir(sPath);
-				// This assumes comboBox_ShpPathIn2 has a selected item. With SelectedIndex -1 the
-				// indexer throws. When run 2 has no file, the combined path is only the folder and
-				// never equals a real file, so the open goes ahead.
-				bool okOpen = !openFileDialog_ShpFileIn.FileName.Equals(System.IO.Path.Combine(comboBox_ShpPathIn2.Items[comboBox_ShpPathIn2.SelectedIndex].ToString(), textBox_ShpNameIn2.Text), StringComparison.OrdinalIgnoreCase);
+				// With no folder selected for run 2 its folder counts as "". When run 2 has no file,
+				// the combined path is only the folder and never equals a real file, so the open
+				// goes ahead.
+				bool okOpen = !openFileDialog_ShpFileIn.FileName.Equals(System.IO.Path.Combine((comboBox_ShpPathIn2.SelectedIndex == -1 ? "" : comboBox_ShpPathIn2.Items[comboBox_ShpPathIn2.SelectedIndex].ToString()), textBox_ShpNameIn2.Text), StringComparison.OrdinalIgnoreCase);
 				if (okOpen)
 				{
 					textBox_ShpNameIn1.Text = System.IO.Path.GetFileName(filename);
@@ -579,7 +578,7 @@ namespace EvnoMex
 				// This is the mirror of the run-1 check. Run-2 and run-1 point files must differ
 				// by full path, compared case-insensitively. It needs comboBox_ShpPathIn1 to have
 				// a selected item.
-				bool okOpen = !openFileDialog_ShpFileIn.FileName.Equals(System.IO.Path.Combine(comboBox_ShpPathIn1.Items[comboBox_ShpPathIn1.SelectedIndex].ToString(), textBox_ShpNameIn1.Text), StringComparison.OrdinalIgnoreCase);
+				bool okOpen = !openFileDialog_ShpFileIn.FileName.Equals(System.IO.Path.Combine((comboBox_ShpPathIn1.SelectedIndex == -1 ? "" : comboBox_ShpPathIn1.Items[comboBox_ShpPathIn1.SelectedIndex].ToString()), textBox_ShpNameIn1.Text), StringComparison.OrdinalIgnoreCase);
 				if (okOpen)
 				{
 					// The name is taken from the dialog's FileName, which was just set to

@@ -36,6 +36,21 @@ namespace EvnoMex.Tests
         }
     
         [Fact]
+        public void RunOneGridWithoutExtensionGivesOutputsWithoutOne()
+        {
+            string d = Data.NewFolder();
+            string p1 = Data.Points(d, "run1.shp", Data.Utm32, new object[] { "A", 1, 1, 2.0, "head", 1 });
+            string p2 = Data.Points(d, "run2.shp", Data.Utm32, new object[] { "A", 1, 1, 1.0, "head", 1 });
+            string g1 = Data.Grid(d, "run1grid", 5, 4, 1f);
+            string g2 = Data.Grid(d, "run2.dfs2", 5, 4, 2f);
+            string pl = Data.Lines(d, "lines.shp", "none", 0, 0, 1, 0);
+            Ui.Run(() => new FormAdjust_dfs2_file(new[] { p1, g1, p2, g2, pl }));
+            Assert.Equal(2f, Data.Read(Path.Combine(d, "run1grid_adjusted"), 0)[1, 1]);
+            Assert.True(File.Exists(Path.Combine(d, "run1grid_adjusted_Weights.dfs2")));
+            Assert.True(File.Exists(Path.Combine(d, "run1grid_adjusted.log")));
+        }
+
+        [Fact]
         public void RunOnePointsInAnotherProjectionAreReprojectedOntoTheGrid()
         {
             string d = Data.NewFolder();
