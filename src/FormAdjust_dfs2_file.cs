@@ -576,8 +576,8 @@ namespace EvnoMex
 				_currentRegistration.FilePath[2] = sPath;
 				this.UpdateInitialDir(sPath);
 				// This is the mirror of the run-1 check. Run-2 and run-1 point files must differ
-				// by full path, compared case-insensitively. It needs comboBox_ShpPathIn1 to have
-				// a selected item.
+				// by full path, compared case-insensitively. With no folder selected for run 1 its
+				// folder counts as "".
 				bool okOpen = !openFileDialog_ShpFileIn.FileName.Equals(System.IO.Path.Combine((comboBox_ShpPathIn1.SelectedIndex == -1 ? "" : comboBox_ShpPathIn1.Items[comboBox_ShpPathIn1.SelectedIndex].ToString()), textBox_ShpNameIn1.Text), StringComparison.OrdinalIgnoreCase);
 				if (okOpen)
 				{
