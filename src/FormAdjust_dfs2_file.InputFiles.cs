@@ -135,12 +135,12 @@ namespace EvnoMex
 
                     // These indexes are read before the combos are cleared, so the user's previous
                     // field choice can be restored when the new table is at least as wide.
-                    int id = comboBox_IDs3.SelectedIndex;
-                    int ist = comboBox_Stats3.SelectedIndex;
+                    int k3 = comboBox_IDs3.SelectedIndex;
+                    int s3 = comboBox_Stats3.SelectedIndex;
                     comboBox_IDs3.Items.Clear();
                     comboBox_Stats3.Items.Clear();
-                    int pi = -1;
-                    int pm = -1;
+                    int iID3 = -1;
+                    int iS3 = -1;
                     for (int i = 0; i < _fs3.DataTable.Columns.Count; i++)
                     {
                         comboBox_IDs3.Items.Add(_fs3.DataTable.Columns[i].Caption);
@@ -148,8 +148,8 @@ namespace EvnoMex
                         // Suggests the last column whose caption starts with "Name" as the
                         // identifier and the last one starting with "MAE" as the statistic. The
                         // length checks keep Substring from throwing on short captions.
-                        if (_fs3.DataTable.Columns[i].Caption.Length >= 4 && _fs3.DataTable.Columns[i].Caption.Substring(0, 4).Equals("Name", StringComparison.OrdinalIgnoreCase)) pi = i;
-                        if (_fs3.DataTable.Columns[i].Caption.Length >= 3 && _fs3.DataTable.Columns[i].Caption.Substring(0, 3).Equals("MAE", StringComparison.OrdinalIgnoreCase)) pm = i;
+                        if (_fs3.DataTable.Columns[i].Caption.Length >= 4 && _fs3.DataTable.Columns[i].Caption.Substring(0, 4).Equals("Name", StringComparison.OrdinalIgnoreCase)) iID3 = i;
+                        if (_fs3.DataTable.Columns[i].Caption.Length >= 3 && _fs3.DataTable.Columns[i].Caption.Substring(0, 3).Equals("MAE", StringComparison.OrdinalIgnoreCase)) iS3 = i;
                     }
                     // Index 0 is set first so a selection exists even when no restore or name
                     // match applies. This needs at least one attribute column.
@@ -160,10 +160,10 @@ namespace EvnoMex
                     // layer 1.
                     if (comboBox_IDs1.Items.Count==0)
                     {
-                        if (-1 < id && id < comboBox_IDs3.Items.Count) comboBox_IDs3.SelectedIndex = id;
-                        else if (pi > -1) comboBox_IDs3.SelectedIndex = pi;
-                        if (-1 < ist && ist < comboBox_Stats3.Items.Count) comboBox_Stats3.SelectedIndex = ist;
-                        else if (pm > -1) comboBox_Stats3.SelectedIndex = pm;
+                        if (-1 < k3 && k3 < comboBox_IDs3.Items.Count) comboBox_IDs3.SelectedIndex = k3;
+                        else if (iID3 > -1) comboBox_IDs3.SelectedIndex = iID3;
+                        if (-1 < s3 && s3 < comboBox_Stats3.Items.Count) comboBox_Stats3.SelectedIndex = s3;
+                        else if (iS3 > -1) comboBox_Stats3.SelectedIndex = iS3;
                     }
                     else
                     {
@@ -281,21 +281,21 @@ namespace EvnoMex
 
                     // The old selection is kept here so the identifier column survives reloading a
                     // file with the same layout.
-                    int id = comboBox_IDsP.SelectedIndex;
+                    int kP = comboBox_IDsP.SelectedIndex;
                     comboBox_IDsP.Items.Clear();
-                    int pi = -1;
+                    int iIDP = -1;
                     for (int i = 0; i < _fsP.DataTable.Columns.Count; i++)
                     {
                         comboBox_IDsP.Items.Add(_fsP.DataTable.Columns[i].Caption);
-                        if (_fsP.DataTable.Columns[i].Caption.Length >= 4 && _fsP.DataTable.Columns[i].Caption.Substring(0, 4).Equals("Name", StringComparison.OrdinalIgnoreCase)) pi = i;
+                        if (_fsP.DataTable.Columns[i].Caption.Length >= 4 && _fsP.DataTable.Columns[i].Caption.Substring(0, 4).Equals("Name", StringComparison.OrdinalIgnoreCase)) iIDP = i;
                     }
                     comboBox_IDsP.SelectedIndex = 0;
                     // The polyline identifier follows layer 1 when it has fields, otherwise layer
                     // 2. It keeps its own previous or "Name" choice only when both are empty.
                     if (comboBox_IDs1.Items.Count == 0 && comboBox_IDs2.Items.Count == 0)
                     {
-                        if (-1 < id && id < comboBox_IDsP.Items.Count) comboBox_IDsP.SelectedIndex = id;
-                        else if (pi > -1) comboBox_IDsP.SelectedIndex = pi;
+                        if (-1 < kP && kP < comboBox_IDsP.Items.Count) comboBox_IDsP.SelectedIndex = kP;
+                        else if (iIDP > -1) comboBox_IDsP.SelectedIndex = iIDP;
                     }
                     else if (comboBox_IDs1.Items.Count != 0)
                     {
