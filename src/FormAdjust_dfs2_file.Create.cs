@@ -149,7 +149,7 @@ namespace EvnoMex
                         {
                             // Extrapolation widens both ends of the range by the percentage. For
                             // example, 20 with two runs gives [-0.2, 1.2].
-                            float r = (float)(float)numericUpDown_Extrapolation.Value / 100;
+                            float r = (float)numericUpDown_Extrapolation.Value / 100;
                             rmin -= r;
                             rmax += r;
                         }
@@ -202,15 +202,15 @@ namespace EvnoMex
                                 else
                                 {
                                     // A parabola through (0, st1), (1, st2) and (-1, st3) gives C
-                                    // = st1, A = (st2 + st3 - 2·st1) / 2 and B = (st2 - st3) / 2.
-                                    // Bo2 holds that B, so Wno = -B / (2A) is the vertex.
+                                    // = st1, A = (st2 + st3 - 2·st1) / 2 and B = (st2 - st3) / 2,
+                                    // so Wno = -B / (2A) is the vertex.
                                     float A = (-2 * _st1[j] + _st2[j] + _st3[j]) / 2;
-                                    float Bo2 = (_st2[j] - _st3[j]) / 2; // the derivative at w=0
+                                    float B = (_st2[j] - _st3[j]) / 2; // the derivative at w=0
                                     // The vertex formula only applies when A is not zero; a
                                     // straight line has no vertex, so the weight falls back to 0.
                                     // For example, st1 = 1, st2 = 2 and st3 = 4 give A = 2, B = -1
                                     // and a vertex at w = 0.25.
-                                    float Wno = (A == 0)? 0: - Bo2 / (2 * A);
+                                    float Wno = (A == 0)? 0: - B / (2 * A);
 
                                     if (comboBox_Adjustment.SelectedIndex == 0)       // linear interpolation
                                     {
