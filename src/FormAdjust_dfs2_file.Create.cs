@@ -11,7 +11,7 @@ namespace EvnoMex
     /// </summary>
     public partial class FormAdjust_dfs2_file : Form
     {
-    #region KrigingForm method
+    #region button_createDfs2_Click
         private void button_createDfs2_Click(object sender, EventArgs e)
         {
             toolStripProgressBar1.Value = 0;
