@@ -24,10 +24,6 @@ namespace EvnoMex
 
     public partial class FormAdjust_dfs2_file : System.Windows.Forms.Form
     {
-        #region Controls     
-
-        #endregion
-
         #region Events          
 
         #region  button_ShpFileIn3_Click

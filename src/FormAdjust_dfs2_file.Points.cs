@@ -7,15 +7,12 @@ using System.Xml.Serialization;
 using System.Data;
 
 
-//XXX: EvnoMex.dll
 using EvnoMex;
 
-//XXX: DHI.Generic.MikeZero.EUM
 using DHI.Generic.MikeZero;
 using DHI.Generic.MikeZero.DFS;
 using DHI.Generic.MikeZero.EUM;
 
-//XXX: DotSpatial
 using DotSpatial.Data;
 using DotSpatial.Projections;
 using DotSpatial.Topology;
