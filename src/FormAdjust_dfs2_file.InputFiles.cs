@@ -498,7 +498,6 @@ namespace EvnoMex
                 else
                 {
                     textBox_Dfs2ProjIn1.Text = "";
-                    textBox_Dfs2ProjIn1.Text = "";
                     comboBox_Items1.Items.Clear();
                     toolStripStatusLabel1.Text = "Input dfs2 file not read";
                     toolStripProgressBar1.Value = 0;
@@ -585,7 +584,6 @@ namespace EvnoMex
                 }
                 else
                 {
-                    textBox_Dfs2ProjIn1.Text = "";
                     textBox_Dfs2ProjIn1.Text = "";
                     comboBox_Items1.Items.Clear();
                     toolStripStatusLabel1.Text = "Input dfs2 file not read";
@@ -676,7 +674,6 @@ namespace EvnoMex
                 }
                 else
                 {
-                    textBox_Dfs2ProjIn2.Text = "";
                     textBox_Dfs2ProjIn2.Text = "";
                     comboBox_Items2.Items.Clear();
                     toolStripStatusLabel1.Text = "Input dfs2 file not read";

@@ -87,7 +87,6 @@ namespace EvnoMex
                 else
                 {
                     textBox_Dfs2ProjIn2.Text = "";
-                    textBox_Dfs2ProjIn2.Text = "";
                     comboBox_Items2.Items.Clear();
                     toolStripStatusLabel1.Text = "Input dfs2 file not read";
                     toolStripProgressBar1.Value = 0;
@@ -174,7 +173,6 @@ namespace EvnoMex
                 else
                 {
                     textBox_Dfs2ProjIn3.Text = "";
-                    textBox_Dfs2ProjIn3.Text = "";
                     comboBox_Items3.Items.Clear();
                     toolStripStatusLabel1.Text = "Input dfs2 file not read";
                     toolStripProgressBar1.Value = 0;
@@ -252,7 +250,6 @@ namespace EvnoMex
                 }
                 else
                 {
-                    textBox_Dfs2ProjIn3.Text = "";
                     textBox_Dfs2ProjIn3.Text = "";
                     comboBox_Items3.Items.Clear();
                     toolStripStatusLabel1.Text = "Input dfs2 file not read";
