@@ -19,7 +19,7 @@ namespace EvnoMex
 
             // The start folder comes from the selected path entry first. Entry 8 is used only when
             // nothing is selected and the dialog has no folder yet.
-            if (comboBox_Dfs2PathIn2.SelectedIndex >= 0 & comboBox_Dfs2PathIn2.Items.Count > 0)
+            if (comboBox_Dfs2PathIn2.SelectedIndex >= 0 && comboBox_Dfs2PathIn2.Items.Count > 0)
             {
                 openFileDialog_Dfs2FileIn.InitialDirectory = comboBox_Dfs2PathIn2.Items[comboBox_Dfs2PathIn2.SelectedIndex].ToString();
             }
@@ -116,7 +116,7 @@ namespace EvnoMex
         {
             _okChanging = true;
 
-            if (comboBox_Dfs2PathIn3.SelectedIndex >= 0 & comboBox_Dfs2PathIn3.Items.Count > 0)
+            if (comboBox_Dfs2PathIn3.SelectedIndex >= 0 && comboBox_Dfs2PathIn3.Items.Count > 0)
             {
                 openFileDialog_Dfs2FileIn.InitialDirectory = comboBox_Dfs2PathIn3.Items[comboBox_Dfs2PathIn3.SelectedIndex].ToString();
             }
@@ -196,7 +196,7 @@ namespace EvnoMex
         {
             _okChanging = true;
 
-            if (comboBox_Dfs2PathIn3.SelectedIndex >= 0 & comboBox_Dfs2PathIn3.Items.Count > 0)
+            if (comboBox_Dfs2PathIn3.SelectedIndex >= 0 && comboBox_Dfs2PathIn3.Items.Count > 0)
             {
                 openFileDialog_Dfs2FileIn.InitialDirectory = comboBox_Dfs2PathIn3.Items[comboBox_Dfs2PathIn3.SelectedIndex].ToString();
             }
