@@ -464,7 +464,7 @@ namespace EvnoMex
             this.comboBox_IDs1.Name = "comboBox_IDs1";
             this.comboBox_IDs1.Size = new System.Drawing.Size(140, 21);
             this.comboBox_IDs1.TabIndex = 6;
-            this.comboBox_IDs1.SelectedIndexChanged += new System.EventHandler(this.comboBox_ID1_SelectedIndexChanged);
+            this.comboBox_IDs1.SelectedIndexChanged += new System.EventHandler(this.comboBox_IDs1_SelectedIndexChanged);
             // 
             // label_Stats1
             // 
@@ -618,7 +618,7 @@ namespace EvnoMex
             this.comboBox_IDs2.Name = "comboBox_IDs2";
             this.comboBox_IDs2.Size = new System.Drawing.Size(140, 21);
             this.comboBox_IDs2.TabIndex = 6;
-            this.comboBox_IDs2.SelectedIndexChanged += new System.EventHandler(this.comboBox_ID2_SelectedIndexChanged);
+            this.comboBox_IDs2.SelectedIndexChanged += new System.EventHandler(this.comboBox_IDs2_SelectedIndexChanged);
             // 
             // label_Stats2
             // 

@@ -166,7 +166,7 @@ namespace EvnoMex
                         // Cleared so the called handlers run their synchronisation, then restored
                         // for the rest of the load.
                         _okChanging = false;
-                        comboBox_ID1_SelectedIndexChanged(null, null);
+                        comboBox_IDs1_SelectedIndexChanged(null, null);
                         comboBox_Stats1_SelectedIndexChanged(null, null);
                         _okChanging = true;
                     }
@@ -296,13 +296,13 @@ namespace EvnoMex
                     else if (comboBox_IDs1.Items.Count != 0)
                     {
                         _okChanging = false;
-                        comboBox_ID1_SelectedIndexChanged(null, null);
+                        comboBox_IDs1_SelectedIndexChanged(null, null);
                         _okChanging = true;
                     }
                     else
                     {
                         _okChanging = false;
-                        comboBox_ID2_SelectedIndexChanged(null, null);
+                        comboBox_IDs2_SelectedIndexChanged(null, null);
                         _okChanging = true;
                     }
                     

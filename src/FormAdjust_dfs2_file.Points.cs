@@ -536,7 +536,7 @@ namespace EvnoMex
         /// Keeps the ID columns of Runs 2, 3 and the polyline on the column with the same name as
         /// Run 1, ignoring case. If a list has no such name, its selection is left unchanged.
         /// </summary>
-        private void comboBox_ID1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_IDs1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (_okChanging == false)
             {
@@ -610,7 +610,7 @@ namespace EvnoMex
         /// <summary>
         /// Same name synchronisation, starting from the Run 2 ID column.
         /// </summary>
-        private void comboBox_ID2_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_IDs2_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (_okChanging == false)
             {

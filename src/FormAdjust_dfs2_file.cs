@@ -497,7 +497,7 @@ namespace EvnoMex
 					else
 					{
 						_okChanging = false;
-						this.comboBox_ID2_SelectedIndexChanged(null, null);
+						this.comboBox_IDs2_SelectedIndexChanged(null, null);
 						this.comboBox_Stats2_SelectedIndexChanged(null, null);
 						_okChanging = true;
 					}
@@ -646,7 +646,7 @@ namespace EvnoMex
 					else
 					{
 						_okChanging = false;
-						this.comboBox_ID1_SelectedIndexChanged(null, null);
+						this.comboBox_IDs1_SelectedIndexChanged(null, null);
 						this.comboBox_Stats1_SelectedIndexChanged(null, null);
 						_okChanging = true;
 					}
